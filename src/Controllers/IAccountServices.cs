@@ -1,0 +1,8 @@
+namespace MvcApplication3.Controllers
+{
+    public interface IFormsAuthentication
+    {
+        void SetAuthCookie(string userName, bool createPersistentCookie);
+        void SignOut();
+    }   
+}

@@ -1,0 +1,8 @@
+using System.Web.Mvc;
+
+namespace MvcApplication3.Views.Account
+{
+    public partial class Login : ViewPage
+    {        
+    }
+}
