@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Web.Mvc;
 using MvcApplication3.Models;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace MvcApplication3.Controllers
 {

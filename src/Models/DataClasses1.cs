@@ -3,7 +3,7 @@ using System.Data.Linq.Mapping;
 using System.Data;
 using System.Linq.Expressions;
 using System.Configuration;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 
 namespace MvcApplication3.Models
