@@ -1,7 +1,6 @@
 // Stand-in for SQL Server Compact 3.5, used by LINQ to SQL for .sdf files: hands on to
 // SQLite (Mono.Data.Sqlite), rewriting T-SQL "SELECT TOP (n) ..." to "SELECT ... LIMIT n".
 using System;
-using System.Collections;
 using System.Data;
 using System.Data.Common;
 using System.Text.RegularExpressions;
@@ -76,7 +75,7 @@ namespace System.Data.SqlServerCe
 		public override bool NextResult() { return r.NextResult(); }
 		public override void Close() { r.Close(); }
 		public override DataTable GetSchemaTable() { return r.GetSchemaTable(); }
-		public override IEnumerator GetEnumerator() { return r.GetEnumerator(); }
+		public override System.Collections.IEnumerator GetEnumerator() { return r.GetEnumerator(); }
 		public override string GetName(int i) { return r.GetName(i); }
 		public override int GetOrdinal(string n) { return r.GetOrdinal(n); }
 		public override string GetDataTypeName(int i) { return r.GetDataTypeName(i); }

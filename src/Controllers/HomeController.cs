@@ -89,10 +89,9 @@ namespace MvcApplication3.Controllers
             try
             {
                 DataClasses1DataContext db = new DataClasses1DataContext();
-                ViewData.ModelState.AddModelError("FirstName", "FirstName is wrong");
                 LargeEmployee original =
                     db.LargeEmployees.Where(n => n.EmployeeID == (int)Session["EmployeeID"]).FirstOrDefault();
-                UpdateModel(original, new string[] {"asdas"});
+                UpdateModel(original, new string[] {"FirstName", "LastName"});
                 db.SubmitChanges();
                 Session["Employees"] = Session["ItemToEdit"] = Session["EmployeeID"] = null;
             }

@@ -8,7 +8,7 @@ namespace MvcApplication3
         {
             return
                 string.Format(
-                    "<input type=\"submit\" value=\"{0}\" style = \"border:0;background:transparent none;text-decoration:underline; cursor: pointer;color: #208600;font-size: 11px;text-decoration: underline;padding: 0px;\" ",
+                    "<input type=\"submit\" value=\"{0}\" style = \"border:0;background:transparent none;text-decoration:underline; cursor: pointer;color: #208600;font-size: 11px;text-decoration: underline;padding: 0px;\" />",
                     text);
         }
     }
