@@ -1,7 +1,5 @@
 // Stand-in for SQL Server Compact 3.5, used by LINQ to SQL for .sdf files: hands on to
 // SQLite (Mono.Data.Sqlite), rewriting T-SQL "SELECT TOP (n) ..." to "SELECT ... LIMIT n".
-using System;
-using System.Data;
 using System.Data.Common;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
