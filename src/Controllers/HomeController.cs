@@ -23,6 +23,7 @@ namespace MvcApplication3.Controllers
                     employees = employees.OrderBy(Session["ColumnToSort"] as string);
 
                 Session["PageSize"] = 10;
+                Session["CurrentPageIndex"] = Session["CurrentPageIndex"] ?? 0;
                 employees = employees.Skip((int)Session["CurrentPageIndex"] * (int)Session["PageSize"]).Take((int)Session["PageSize"]);
                 return employees;
         }
@@ -40,7 +41,7 @@ namespace MvcApplication3.Controllers
         }
         public ActionResult Sort(string columnName)
         {
-            Session["ColumnToSort"] = columnName;
+            Session["ColumnToSort"] = typeof(LargeEmployee).GetProperty(columnName ?? "") != null ? columnName : null;
             Session["ItemToEdit"] = null;
             return View("Index", Employees);
         }
