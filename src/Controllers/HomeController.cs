@@ -15,7 +15,7 @@ namespace MvcApplication3.Controllers
             {
                 if (Session["Employees"] == null)
                 {
-                    Session["Employees"] = new DataClasses1DataContext().LargeEmployees.AsQueryable();
+                    Session["Employees"] = new DataClasses1DataContext().LargeEmployees;
                 }
                 IQueryable employees = (IQueryable)Session["Employees"];
 
